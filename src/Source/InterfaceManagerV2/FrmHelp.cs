@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Interface_Manager
+{
+    public partial class FrmHelp : Form
+    {
+        public FrmHelp()
+        {
+            InitializeComponent();
+        }
+    }
+}
