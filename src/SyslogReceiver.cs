@@ -49,6 +49,7 @@ namespace Interface_Manager
                 // check for repeatSyslogMsg 
                 if (FrmMain.form.repeatSyslogMsgToAdr.Length != 0)
                 {
+                    sendAddr = new IPEndPoint(IPAddress.Parse(FrmMain.form.repeatSyslogMsgToAdr), 514);  // as configured now, not only at start
                     udpSocket.Send(buffer, buffer.Length, sendAddr);
                 }
 
