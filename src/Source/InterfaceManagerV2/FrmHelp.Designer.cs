@@ -40,7 +40,7 @@ namespace Interface_Manager
             this.txtHelp.Location = new System.Drawing.Point(12, 12);
             this.txtHelp.Name = "txtHelp";
             this.txtHelp.Size = new System.Drawing.Size(460, 300);
-            this.txtHelp.TabIndex = 0;
+            this.txtHelp.TabIndex = 1;
             this.txtHelp.Text = "Interface Manager runs scheduled report events and receives syslog alerts.\r\n\r\nConfiguration\r\nSMTP: the mail server, its user name and password, and the send from and send to addresses. Test sends a test message.\r\nEmail Groups: a group name with the addresses its reports and alerts are sent to and from.\r\nReport Groups: a group name with each report's name, its URL and the share directory the report is copied to.\r\nOK saves the configuration to InterfaceManager.cfg in the working folder.\r\n\r\nSchedule\r\nEach event runs a report group and mails it to an email group: Daily at an hour, Weekly on a day of the week at an hour, or Monthly on a day of the month at an hour. The schedule is checked at ten past each hour. Each report is downloaded, emailed, copied to the share directory and then deleted. The Test button runs the last event now.\r\n\r\nSyslog Alerts\r\nWith Syslog Enabled checked, messages received on UDP port 514 are emailed to the alerts email group, logged to bpAlerts.txt in the log directory and forwarded to the forward to IP address. The filters drop INFO, WARN or ERROR messages, or messages containing the filter text, before they are emailed.";
             // 
             // btnClose
@@ -49,7 +49,7 @@ namespace Interface_Manager
             this.btnClose.Location = new System.Drawing.Point(397, 326);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 1;
+            this.btnClose.TabIndex = 0;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             // 
