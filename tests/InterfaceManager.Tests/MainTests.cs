@@ -27,8 +27,10 @@ namespace Interface_Manager.Tests
         [Fact]
         public void ConfigurationOkSavesTheConfigFileAndCancelChangesNothing()
         {
+            int mails = main.MailCount();
             main.Configure(config =>
             {
+                MainWindow.Press(config, "btnSmtpTest");
                 MainWindow.Set(config, "txtSmtpPassword", "n3w Pass");
                 MainWindow.Set(config, "txtEmailGroup", "Managers");
                 MainWindow.Set(config, "txtEmailSendTo", "not an address");
@@ -50,6 +52,9 @@ namespace Interface_Manager.Tests
                 MainWindow.Press(config, "btnEventAdd");
             });
 
+            string test = main.WaitForMail(mails);
+            Assert.Equal("Interface Manager Test Message", MainWindow.Subject(test));
+            Assert.Contains("To: admin@example.com", test);
             Assert.Equal("Monthly     5  06:00  Sales  Managers", main.Items("lbEventSummary").Last());
             XElement saved = XDocument.Load("InterfaceManager.cfg").Root;
             Assert.NotEqual("n3w Pass", saved.Element("smtpconfig").Element("Password").Value);

@@ -112,13 +112,16 @@ namespace Interface_Manager.Tests
                 AddEvent(config, "Daily", "00:00", "", "Broken");
             });
 
+            Func<int> errors = () => new EventLog("Application").Entries.Cast<EventLogEntry>().Count(entry => entry.Source == "Interface Manager" &&
+                entry.EntryType == EventLogEntryType.Error && entry.Message.Contains("Couldn't Download Report Missing"));
+            int logged = errors();
+
             string mail = ClickTest();
 
             string failed = "Couldn't download Missing from " + url + "missing?reportformat%3dcsv" + Environment.NewLine;
             Assert.Equal(failed, Encoding.ASCII.GetString(MainWindow.Attachments(mail).Single()));
             Assert.Equal(failed, File.ReadAllText(Directory.GetFiles(share, "Missing_*.txt").Single()));
-            Assert.Contains(new EventLog("Application").Entries.Cast<EventLogEntry>(), entry => entry.Source == "Interface Manager" &&
-                entry.EntryType == EventLogEntryType.Error && entry.Message.Contains("Couldn't Download Report Missing"));
+            Assert.Equal(logged + 1, errors());
         }
 
         [Fact]
