@@ -24,7 +24,7 @@ namespace Interface_Manager.Tests
         public readonly List<string> LoadedSchedule;
         public readonly List<string> Mails = new List<string>();
         public readonly UdpClient Forwarded = new UdpClient();  // A forward-to address: bound all along, or what FrmMain forwards there comes back to it
-        public FrmMain Form;
+        public readonly FrmMain Form;
         private readonly TcpListener smtp = new TcpListener(IPAddress.Loopback, 25);
 
         public MainWindow()
