@@ -76,11 +76,12 @@ namespace Interface_Manager
 
             cbEventReportGroup.Items.Clear();
             cbEventReportGroup.Items.AddRange(ReportGroups.Select(r => r.Group).Distinct().ToArray());
+            string[] emailGroupNames = EmailGroups.Select(m => m.Group).Distinct().ToArray();
             cbEventEmailGroup.Items.Clear();
-            cbEventEmailGroup.Items.AddRange(EmailGroups.Select(m => m.Group).Distinct().ToArray());
+            cbEventEmailGroup.Items.AddRange(emailGroupNames);
             string alertsGroup = cbAlertsEmailTo.Text;              // Keep the alerts group chosen
             cbAlertsEmailTo.Items.Clear();
-            cbAlertsEmailTo.Items.AddRange(EmailGroups.Select(m => m.Group).Distinct().ToArray());
+            cbAlertsEmailTo.Items.AddRange(emailGroupNames);
             cbAlertsEmailTo.Text = alertsGroup;
         }
 
