@@ -77,18 +77,20 @@ namespace Interface_Manager
             FrmMain.form.lbReportStatus.Items.Add("Info:  Download Started at " + DateTime.Now.ToString());
             Application.DoEvents();
     
+            FileStream output = null;
+            HttpWebResponse response = null;
             try
             {
                 HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(reportURL); //throws WebException
                 request.Timeout = 59 * 60 * 1000; // 59 min timeout
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();//throws WebException  
+                response = (HttpWebResponse)request.GetResponse();//throws WebException  
                 
                 Stream input = response.GetResponseStream();//throws ObjectDisposed, InvalidOp
                 
                 FrmMain.form.lbReportStatus.Items.Add("Status:  Completed Report Download");
                 FrmMain.form.lbReportStatus.Items.Add("Info:  Download completed at " + DateTime.Now.ToString());
                 
-                FileStream output = new FileStream(filename,FileMode.Create); //throws too many to list
+                output = new FileStream(filename,FileMode.Create); //throws too many to list
 
                 do
                 {
@@ -104,6 +106,13 @@ namespace Interface_Manager
             }
             catch (Exception e)
             {
+                if (response != null)
+                    response.Close();
+                if (output != null)                 // a partial download is no report
+                {
+                    output.Close();
+                    File.Delete(filename);
+                }
                 sEvent = "Report Exception:  Message is " + e;
                 Logger.WriteLog(sEvent, "Error", 13);                        
                 FrmMain.form.lbReportStatus.Items.Add(sEvent);

@@ -106,9 +106,23 @@ namespace Interface_Manager.Tests
         public void AReportThatFailsToDownloadIsReplacedByItsErrorFile()
         {
             string url = Serve(new Dictionary<string, byte[]>());
+            TcpListener cutter = new TcpListener(IPAddress.Loopback, 0);   // Breaks the connection halfway through the report
+            cutter.Start();
+            new Thread(() =>
+            {
+                Socket client = cutter.AcceptSocket();
+                client.Receive(new byte[4096]);
+                client.Send(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 65536\r\n\r\n"));
+                client.Send(new byte[32768]);
+                Thread.Sleep(200);
+                client.LingerState = new LingerOption(true, 0);
+                client.Close();
+            }) { IsBackground = true }.Start();
+            string cutUrl = "http://127.0.0.1:" + ((IPEndPoint)cutter.LocalEndpoint).Port + "/cut?reportformat%3dpdf";
             main.Configure(config =>
             {
                 AddReport(config, "Broken", "Missing", url + "missing?reportformat%3dcsv");
+                AddReport(config, "Broken", "Cut", cutUrl);
                 AddEvent(config, "Daily", "00:00", "", "Broken");
             });
 
@@ -119,8 +133,10 @@ namespace Interface_Manager.Tests
             string mail = ClickTest();
 
             string failed = "Couldn't download Missing from " + url + "missing?reportformat%3dcsv" + Environment.NewLine;
-            Assert.Equal(failed, Encoding.ASCII.GetString(MainWindow.Attachments(mail).Single()));
+            string cut = "Couldn't download Cut from " + cutUrl + Environment.NewLine;
+            Assert.Equal(new[] { failed, cut }, MainWindow.Attachments(mail).Select(Encoding.ASCII.GetString));
             Assert.Equal(failed, File.ReadAllText(Directory.GetFiles(share, "Missing_*.txt").Single()));
+            Assert.Equal(new[] { cut }, Directory.GetFiles(share, "Cut_*").Select(File.ReadAllText));
             Assert.Equal(logged + 1, errors());
         }
 
