@@ -106,7 +106,7 @@ namespace Interface_Manager
                 string[] Newline = { "," };
                 string[] eAddr = emailAddressString.Split(Newline, StringSplitOptions.None);
                
-                Regex regex = new Regex(@"\w+@[a-zA-Z_]+?\.[a-zA-Z]{2,3}");
+                Regex regex = new Regex(@"\w+@[a-zA-Z0-9_-]+?\.[a-zA-Z]{2,3}");
                 
                 bool valid = true;
                 

@@ -37,7 +37,7 @@ namespace Interface_Manager.Tests
                 MainWindow.Set(config, "txtEmailSendFrom", "im@example.com");
                 MainWindow.Press(config, "btnEmailAdd");
                 Assert.Equal("Error:  Invalid email address", MainWindow.Find(config, "lblConfigStatus").Text);
-                MainWindow.Set(config, "txtEmailSendTo", "boss@example.com");
+                MainWindow.Set(config, "txtEmailSendTo", "boss@sales-2.example.com");
                 MainWindow.Press(config, "btnEmailAdd");
                 MainWindow.Set(config, "txtReportGroup", "Sales");
                 MainWindow.Set(config, "txtReportName", "Orders");
@@ -58,7 +58,7 @@ namespace Interface_Manager.Tests
             Assert.Equal("Monthly     5  06:00  Sales  Managers", main.Items("lbEventSummary").Last());
             XElement saved = XDocument.Load("InterfaceManager.cfg").Root;
             Assert.NotEqual("n3w Pass", saved.Element("smtpconfig").Element("Password").Value);
-            Assert.Equal(new[] { "boss@example.com" }, saved.Elements("emailgroup").Where(g => g.Element("Group").Value == "Managers").Select(g => g.Element("SendTo").Value));
+            Assert.Equal(new[] { "boss@sales-2.example.com" }, saved.Elements("emailgroup").Where(g => g.Element("Group").Value == "Managers").Select(g => g.Element("SendTo").Value));
 
             FrmMain reread = main.Run(() =>
             {
