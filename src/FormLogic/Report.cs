@@ -53,7 +53,7 @@ namespace Interface_Manager
 
             string curdir = Directory.GetCurrentDirectory();
             string date = DateTime.Now.ToString("ddMMMyy");
-            string time = DateTime.Now.ToString("hhmm");
+            string time = DateTime.Now.ToString("HHmm");
 
             // detetermine filename extension based on report type - default is .txt
             string ext = ".txt";
