@@ -40,9 +40,9 @@ namespace Interface_Manager
         public string repeatSyslogMsgToAdr = "";            // String holding address of device who should receive this message via forwarding
         public  string logAlertsDirectory = "";             // String holding directory where syslog messages should be logged
         public  string alertsEmailTo = "";                  // String holding the email group that should recieve these emails
-        public bool filterSyslogInfo = false;               // Used to filter out INFO alertsToAddr messages
-        public bool filterSyslogWarn = false;               // Used to filter out WARN alertsToAddr messages
-        public bool filterSyslogCrit = false;               // Used to filter out ERROR alertsToAddr messages
+        public bool filterSyslogInfo = false;               // Used to filter out INFO alert messages
+        public bool filterSyslogWarn = false;               // Used to filter out WARN alert messages
+        public bool filterSyslogCrit = false;               // Used to filter out ERROR alert messages
         public bool filterSyslogContains = false;           // Used to filter out based on a string within the message - this string
         public string filterSyslogContainsText = "";        // This string is what the messages are filtered with if enabled
         public string reportShareDir = "";                  // This string holds the network shared report directory
@@ -99,7 +99,7 @@ namespace Interface_Manager
         {
             /// <summary>
             /// This function performs the initial setup of the configuration program.  
-            /// It is here that the timer is set for future changes based on the schedule,the config file is loaded if it exists, the syslog threadis set up and the syslog receiver is opened and alertsToAddr the status screen of what has been accomplished.  
+            /// It is here that the timer is set for future changes based on the schedule,the config file is loaded if it exists, the syslog threadis set up and the syslog receiver is opened and alert the status screen of what has been accomplished.  
             /// </summary>     
             sEvent = "Started on " + DateTime.Now.ToString("ddMMMyy hh:mm:ss") + "  Version " + VERSION;  // Build our start message and tell how long we've been running
             Logger.WriteLog(sEvent, "Information", 1);                  // put it into the log
@@ -779,7 +779,7 @@ namespace Interface_Manager
             char[] remChar = { '<', '>' };
 
 
-            string eventTime = null;                       // date/time this alertsToAddr message happened
+            string eventTime = null;                       // date/time this alert message happened
             string Pri = null;                             // syslog var
             string Timestamp = null;                       // Message date/time
             string Facility = null;                        // Facility Type
