@@ -197,13 +197,13 @@ namespace Interface_Manager
                                day = eventgrp.Element("EventDay").Value,
                                date = eventgrp.Element("EventDate").Value,
                                rptgrp = eventgrp.Element("ReportGroup").Value,
-                               eqpgrp = eventgrp.Element("EmailGroup").Value
+                               emailgrp = eventgrp.Element("EmailGroup").Value
                            };
 
                 foreach (var evtgrp in res4)
                 {
-                    MyEvents.Add(new LstEvent(evtgrp.name, evtgrp.type, evtgrp.time, evtgrp.day, evtgrp.date, evtgrp.rptgrp, evtgrp.eqpgrp));
-                    lbEventSummary.Items.Add(evtgrp.type + "  " + evtgrp.day + "  " + evtgrp.date + "  " + evtgrp.time + "  " + evtgrp.rptgrp + "  " + evtgrp.eqpgrp);
+                    MyEvents.Add(new LstEvent(evtgrp.name, evtgrp.type, evtgrp.time, evtgrp.day, evtgrp.date, evtgrp.rptgrp, evtgrp.emailgrp));
+                    lbEventSummary.Items.Add(evtgrp.type + "  " + evtgrp.day + "  " + evtgrp.date + "  " + evtgrp.time + "  " + evtgrp.rptgrp + "  " + evtgrp.emailgrp);
                 }
 
                 var res5 = from alertconf in xdConfig.Descendants("alertconfig")
@@ -564,13 +564,13 @@ namespace Interface_Manager
                     MyReports[reportsToSend++] = MyReport.getFile(); // build the list
                 }
 
-            foreach (LstEmail eqpGrp in EmailGroups)            // For each report file loaded
-                if (eqpGrp.Group == EmailGroupName)              // The Report is the same as the group
+            foreach (LstEmail emailGrp in EmailGroups)            // For each report file loaded
+                if (emailGrp.Group == EmailGroupName)              // The Report is the same as the group
                 {
                     Email.setSMTPCredentials(smtpServer, smtpUserName, smtpPassword);
-                    if (eqpGrp.SendTo != null)
+                    if (emailGrp.SendTo != null)
                     {
-                        sEvent = Email.reportMail(eqpGrp.SendTo, eqpGrp.SendFrom, MyReports, emailSubjectString);
+                        sEvent = Email.reportMail(emailGrp.SendTo, emailGrp.SendFrom, MyReports, emailSubjectString);
                         lbReportStatus.Items.Add("Status:  Report " + sEvent);
                     }
                     else
