@@ -54,7 +54,7 @@ namespace Interface_Manager
                         if (i != null)
                         {
                             Attachment attach = new Attachment(
-                                (string)i.FullName, "application/octet-stream");
+                                i.FullName, "application/octet-stream");
                             mMessage.Attachments.Add(attach);
                         }
                     }
@@ -78,7 +78,7 @@ namespace Interface_Manager
                 Logger.WriteLog(sEvent, "Error", 10);
                 FrmMain.form.lbReportStatus.Items.Add(sEvent);
 
-                return e.Message.ToString();
+                return e.Message;
             }           
         }
 
