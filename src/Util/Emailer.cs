@@ -103,8 +103,8 @@ namespace Interface_Manager
             {
 
                 // use "," to separate emial addresses
-                string[] Newline = { "," };
-                string[] eAddr = emailAddressString.Split(Newline, StringSplitOptions.None);
+                string[] Separator = { "," };
+                string[] eAddr = emailAddressString.Split(Separator, StringSplitOptions.None);
                
                 Regex regex = new Regex(@"\w+@[a-zA-Z0-9_-]+?\.[a-zA-Z]{2,3}");
                 
