@@ -679,7 +679,6 @@ namespace Interface_Manager
             // Prepare message to URL
 
             string SyslogMessage;
-            string[] parmsSyslog = new string[128];
             string[] parmsSyslogMessage = new string[128];
             char[] delimiterSyslog = { ' ' };
 
@@ -773,7 +772,6 @@ namespace Interface_Manager
 
         private void processSyslogMsg(string SyslogMessage)
         {
-            string[] parmsSyslog = new string[128];
             string[] parmsSyslogMessage = new string[128];
             char[] delimit = { ' ' };
             char[] remChar = { '<', '>' };
@@ -827,8 +825,6 @@ namespace Interface_Manager
         {
             string evRptGrp = null;                          // Report distribution list
             string evEmailGrp = null;                        // Email distribution list
-
-            List<LstEvent> MyEvent = new List<LstEvent>();
 
             btnReportGenTest.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
